@@ -1,0 +1,12 @@
+using Orleans.Services;
+
+namespace AdventureGrainInterfaces
+{
+    public interface IRedisService : IGrainService
+    {
+    }
+
+    public interface IRedisServiceClient : IGrainServiceClient<IRedisService>, IRedisService
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Orleans;
+
+namespace GameLib
+{
+    public static class GrainHelp
+    {
+        public static IGrainFactory GrainFactory;
+    }
+}
